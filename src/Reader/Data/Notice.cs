@@ -1,0 +1,8 @@
+namespace FBMMS.Reader.Data
+{
+    public class Notice
+    {
+        public string Title { get; set; }
+        public string Context { get; set; }
+    }
+}
