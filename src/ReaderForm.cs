@@ -36,7 +36,7 @@ namespace Client
         public ReaderForm(string[] args)
         {
             _Reader = new NoticeReader();
-            _Reader.SetServerUri("http://enotice.contoso.example/WebService");
+            _Reader.SetServerUri(System.Configuration.ConfigurationManager.AppSettings["ServerUri"] ?? "http://enotice.contoso.example/WebService");
             _PwForm.OnOkClicked += new PassWordForm.PassWordFormEvenHandler(_PwForm_OnOkClicked);
             
             _OpenArgs = args;
@@ -270,7 +270,7 @@ namespace Client
 
         private void _Close_Click(object sender, EventArgs e)
         {
-            closeSetting();
+            this.Close();
         }
 
         private void ReaderForm_Load(object sender, EventArgs e)
