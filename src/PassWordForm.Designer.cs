@@ -41,9 +41,9 @@ namespace Client
             // _OkBtn
             // 
             this._OkBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this._OkBtn.Location = new System.Drawing.Point(218, 38);
+            this._OkBtn.Location = new System.Drawing.Point(218, 35);
             this._OkBtn.Name = "_OkBtn";
-            this._OkBtn.Size = new System.Drawing.Size(75, 30);
+            this._OkBtn.Size = new System.Drawing.Size(75, 36);
             this._OkBtn.TabIndex = 2;
             this._OkBtn.Text = "確定";
             this._OkBtn.Click += new System.EventHandler(this._OkBtn_Click);
