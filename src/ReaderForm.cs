@@ -304,8 +304,15 @@ namespace Client
         
         private void _RegMnu_Click(object sender, EventArgs e)
         {
-            if (Registry.GetValue(@"HKEY_CLASSES_ROOT\Client.exe\shell\open\command", "", null) != null) Registry.ClassesRoot.DeleteSubKeyTree("Client.exe");
-            if (Registry.GetValue(@"HKEY_CLASSES_ROOT\.fcb", "", null) != null) Registry.ClassesRoot.DeleteSubKeyTree(".fcb");
+            try
+            {
+                if (Registry.GetValue(@"HKEY_CLASSES_ROOT\Client.exe\shell\open\command", "", null) != null) Registry.ClassesRoot.DeleteSubKeyTree("Client.exe");
+                if (Registry.GetValue(@"HKEY_CLASSES_ROOT\.fcb", "", null) != null) Registry.ClassesRoot.DeleteSubKeyTree(".fcb");
+            }
+            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.Security.SecurityException)
+            {
+                // not an administrator: the machine-wide keys stay, this user's own below take their place
+            }
 
             // regist command 
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\Classes\.fcb", "", "fcb_auto_file", RegistryValueKind.String);
